@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace NumberToString
+{
+    public partial class App : Application
+    {
+    }
+}
