@@ -1,0 +1,36 @@
+using Xunit;
+
+namespace NumberToString.Tests {
+    public class CNumberToStringTests {
+        // the Convert button's job: Window1 shows new CNumberToString(txtNumber.Text).Result
+        [Fact]
+        public void Converts_a_number_to_words() {
+            Assert.Equal("một ngàn hai trăm năm mươi ", new CNumberToString("1250").Result);
+        }
+
+        [Fact]
+        public void Reads_the_decimal_part() {
+            Assert.Equal("mười hai phẩy không năm ", new CNumberToString("12,05").Result);
+        }
+
+        [Theory]
+        [InlineData("15", "mười lăm ")]
+        [InlineData("21", "hai mươi mốt ")]
+        [InlineData("105", "một trăm lẻ năm ")]
+        public void Fixes_the_words(string text, string words) {
+            Assert.Equal(words, new CNumberToString(text).Result);
+        }
+
+        [Theory]
+        [InlineData("12a")]
+        [InlineData("1.2.3")]
+        public void Refuses_bad_input(string text) {
+            Assert.Equal("chuỗi nhập không đúng!", new CNumberToString(text).Result);
+        }
+
+        [Fact]
+        public void Refuses_more_than_18_digits() {
+            Assert.Equal("Số quá lớn", new CNumberToString("1234567890123456789").Result);
+        }
+    }
+}
