@@ -29,6 +29,27 @@ namespace NumberToString.Tests {
         }
 
         [Fact]
+        public void Refuses_an_empty_box() {
+            Assert.Equal("chuỗi nhập không đúng!", new CNumberToString("").Result);
+        }
+
+        [Theory]
+        [InlineData("1005", "một ngàn không trăm lẻ năm ")]
+        [InlineData("1000000", "một triệu ")]
+        [InlineData("1000000000", "một tỉ ")]
+        public void Drops_only_trailing_empty_groups(string text, string words) {
+            Assert.Equal(words, new CNumberToString(text).Result);
+        }
+
+        [Theory]
+        [InlineData("0,5", "không phẩy năm ")]
+        [InlineData("000", "không ")]
+        [InlineData("007", "bảy ")]
+        public void Keeps_a_lone_zero(string text, string words) {
+            Assert.Equal(words, new CNumberToString(text).Result);
+        }
+
+        [Fact]
         public void Refuses_more_than_18_digits() {
             Assert.Equal("Số quá lớn", new CNumberToString("1234567890123456789").Result);
         }

@@ -27,7 +27,7 @@ namespace NumberToString {
             var splitString = str.Split(new[] { '.', ',' }, System.StringSplitOptions.RemoveEmptyEntries);
 
             // nếu nhiều hơn 2 phần số, báo lỗi và thoát
-            if (splitString.Length > 2) return;
+            if (splitString.Length > 2 || splitString.Length == 0) return;
             // nếu là 2 phần số thì chúng ta cắt bỏ đi số dư 9 sau dấu phẩy
             if (splitString.Length == 2)
                 splitString[1] = splitString[1].Substring(0, System.Math.Min(splitString[1].Length, 2));
@@ -131,7 +131,7 @@ namespace NumberToString {
 
         private void removeEx(ref string mResult) {
             var index = mResult.LastIndexOf("không trăm");
-            if (index > 0 && index < mResult.Length - 10) {
+            if (index > 0 && new[] { "", "ngàn", "triệu" }.Contains(mResult.Substring(index + 10).Trim())) {
                 mResult = mResult.Remove(index);
                 removeEx(ref mResult);
             }
@@ -140,7 +140,7 @@ namespace NumberToString {
         private string RepairString(string _InputString) {
             var index = 0;
             for (; index < _InputString.Length;) {
-                if (_InputString[index] == '0')
+                if (_InputString[index] == '0' && index + 1 < _InputString.Length && char.IsDigit(_InputString[index + 1]))
                     _InputString = _InputString.Substring(index + 1);
                 else
                     break;
