@@ -35,7 +35,7 @@ namespace NumberToString
             }
             #region Gan Gia Tri
             dic = new Dictionary<int, string>();
-            dic.Add(0, "không");
+            dic.Add(0, "không ");
             dic.Add(1, "một ");
             dic.Add(2, "hai ");
             dic.Add(3, "ba ");
