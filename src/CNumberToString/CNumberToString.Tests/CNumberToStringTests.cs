@@ -2,7 +2,7 @@ using Xunit;
 
 namespace NumberToString.Tests {
     public class CNumberToStringTests {
-        // the Convert button's job: Window1 shows new CNumberToString(txtNumber.Text).Result
+        // Window1's Convert button shows new CNumberToString(txtNumber.Text).Result
         [Fact]
         public void Converts_a_number_to_words() {
             Assert.Equal("một ngàn hai trăm năm mươi ", new CNumberToString("1250").Result);

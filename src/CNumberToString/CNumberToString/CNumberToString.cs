@@ -23,8 +23,7 @@ namespace NumberToString {
             // sữa lại chuổi khi sử dụng sửa có thủ tự
             InputString = RepairString(_InputString.Trim());
             // tính toán phần thức và phần lẽ của chuổi đầu vào
-            string str = InputString;
-            var splitString = str.Split(new[] { '.', ',' }, System.StringSplitOptions.RemoveEmptyEntries);
+            var splitString = InputString.Split(new[] { '.', ',' }, System.StringSplitOptions.RemoveEmptyEntries);
 
             // nếu nhiều hơn 2 phần số, báo lỗi và thoát
             if (splitString.Length > 2 || splitString.Length == 0) return;
@@ -139,7 +138,7 @@ namespace NumberToString {
 
         private string RepairString(string _InputString) {
             var index = 0;
-            for (; index < _InputString.Length;) {
+            while (index < _InputString.Length) {
                 if (_InputString[index] == '0' && index + 1 < _InputString.Length && char.IsDigit(_InputString[index + 1]))
                     _InputString = _InputString.Substring(index + 1);
                 else
